@@ -134,7 +134,15 @@ public class gameConfigs : MonoBehaviour {
 	
 	
 	public static void  postOnFacebook(){
-	
+		if(!FbClcikedOnce){
+			if(!isLoggedinOnFacebook || !haspublishpermissions){
+				Facebook.login();
+				isLoggedinOnFacebook = true;
+				haspublishpermissions = true;
+			}
+			Facebook.post("I have scored " + MotorControl.totalscore + " points!", completionHandler);
+			FbClcikedOnce = true;
+		}
 	}
 	
 	

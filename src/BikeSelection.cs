@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class BikeSelection : MonoBehaviour {
+	
+	public static int levelselected = 1;
+}

@@ -1,0 +1,6 @@
+// Stand-in for Unity's TextAsset.
+namespace UnityEngine;
+
+public class TextAsset : Object {
+	public string text;
+}

@@ -1,0 +1,6 @@
+// Stand-in for Unity's TouchPhase.
+namespace UnityEngine;
+
+public enum TouchPhase {
+	Moved
+}
