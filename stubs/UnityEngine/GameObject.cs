@@ -1,6 +1,5 @@
 // Stand-in for Unity's GameObject: components, activity, messages and the scene look-ups.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine;
@@ -67,9 +66,7 @@ public class GameObject : Object {
 		foreach (Component component in components.ToArray()) {
 			if (component is MonoBehaviour script && Host.Method(script, methodName) != null) {
 				received = true;
-				if (Host.Call(script, methodName) is IEnumerator routine) {
-					Host.Run(script, routine);
-				}
+				script.StartCoroutine(methodName);
 			}
 		}
 		if (!received && requireReceiver) {
