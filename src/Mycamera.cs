@@ -131,6 +131,8 @@ public class Mycamera : MonoBehaviour {
 	}
 	IEnumerator PauseGame()
 	{
+		if(Time.timeScale==0)
+			yield break;
 		AudioListener.volume = 0;
 		GameObject test=GameObject.Find("FINISH");
 		test.gameObject.audio.enabled=false;

@@ -8,11 +8,10 @@ public class moregamesBtn : MonoBehaviour {
 	// Use this for initialization
 	void  Start (){
 		
-		// The name is appended only if it is in neither list. IndexOf matches substrings, so a
-		// name contained in an earlier one counts as already present. Example: "somegame_racer"
+		// The name is appended only if it is a part of neither list. Example: "somegame_racer"
 		// splits into 2 parts, which shows m1.
 		string allGames = PlayerPrefs.GetString("newgamename");
-		if(PlayerPrefs.GetString("oldgames").IndexOf(LoadXML.newgamename) < 0 && allGames.IndexOf(LoadXML.newgamename) < 0){
+		if(System.Array.IndexOf(PlayerPrefs.GetString("oldgames").Split(new char[]{'_'}), LoadXML.newgamename) < 0 && System.Array.IndexOf(allGames.Split(new char[]{'_'}), LoadXML.newgamename) < 0){
 			PlayerPrefs.SetString("newgamename", allGames + "_" + LoadXML.newgamename);
 		}else{
 			print("Unity no new game..");

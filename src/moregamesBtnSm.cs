@@ -11,7 +11,7 @@ public class moregamesBtnSm : MonoBehaviour {
 		// Same rule as the large button, sharing the same keys. Example: "somegame_racer" splits
 		// into 2 parts, which shows ms1.
 		string allGames = PlayerPrefs.GetString("newgamename");
-		if(PlayerPrefs.GetString("oldgames").IndexOf(LoadXML.newgamename) < 0 && allGames.IndexOf(LoadXML.newgamename) < 0){
+		if(System.Array.IndexOf(PlayerPrefs.GetString("oldgames").Split(new char[]{'_'}), LoadXML.newgamename) < 0 && System.Array.IndexOf(allGames.Split(new char[]{'_'}), LoadXML.newgamename) < 0){
 			PlayerPrefs.SetString("newgamename", allGames + "_" + LoadXML.newgamename);
 		}else{
 			print("Unity no new game..");

@@ -155,7 +155,7 @@ public class JobTests : GameTest {
 		float pausedAt = Time.time;
 		Do("wait 1");
 		Assert.Equal(pausedAt, Time.time);
-		Do("tap CLOSE", "wait 0.3");
+		Do("tap pause", "tap CLOSE", "wait 0.3");
 		Assert.Equal(1, Time.timeScale);
 		Assert.Equal(1, AudioListener.volume);
 		Assert.True(Get("Player").audio.enabled);

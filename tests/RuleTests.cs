@@ -42,7 +42,7 @@ public class RuleTests : GameTest {
 	}
 
 	[Fact]
-	public void BadgeCountsNewNamesAndSkipsANameAlreadyContained() {
+	public void BadgeCountsNewNamesAndSkipsANameAlreadyListed() {
 		PlayerPrefs.SetString("newgamename", "a_b_c_d");
 		LoadMenu();
 		Assert.Equal("m4", Get("moregames").guiTexture.texture.name);
@@ -52,7 +52,7 @@ public class RuleTests : GameTest {
 		Assert.Equal("m5", Get("moregames").guiTexture.texture.name);
 		PlayerPrefs.SetString("newgamename", "speedracers");
 		LoadMenu();
-		Assert.Equal("m", Get("moregames").guiTexture.texture.name);
+		Assert.Equal("m1", Get("moregames").guiTexture.texture.name);
 	}
 
 	[Fact]
