@@ -15,13 +15,13 @@ public class gameConfigs : MonoBehaviour {
 	public static bool haspublishpermissions =false;
 	public static gameConfigs mee;
 	static AndroidJavaObject pushwoosh;
-	public static bool rateClcikedOnce = false;
+	public static bool rateClickedOnce = false;
 	public  static bool promoteClickOnce = false;
-	static bool mgClcikedOnce = false;
-	static bool FbClcikedOnce = false;
-	static bool buyProClcikedOnce = false;
-	static bool gamePromoClcikedOnce = false;
-	static bool gamePromoClcikedOnce2 = false;
+	static bool mgClickedOnce = false;
+	static bool FbClickedOnce = false;
+	static bool buyProClickedOnce = false;
+	static bool gamePromoClickedOnce = false;
+	static bool gamePromoClickedOnce2 = false;
 	
 	public static int adMobsCount = 0;
 	
@@ -121,12 +121,12 @@ public class gameConfigs : MonoBehaviour {
 	
 	
 	public static void resetAll(){
-		rateClcikedOnce = false;
-		mgClcikedOnce = false;
-		FbClcikedOnce = false;
-		buyProClcikedOnce = false;
-		gamePromoClcikedOnce = false;
-		gamePromoClcikedOnce2 = false;
+		rateClickedOnce = false;
+		mgClickedOnce = false;
+		FbClickedOnce = false;
+		buyProClickedOnce = false;
+		gamePromoClickedOnce = false;
+		gamePromoClickedOnce2 = false;
 		
 		
 	}
@@ -134,14 +134,14 @@ public class gameConfigs : MonoBehaviour {
 	
 	
 	public static void  postOnFacebook(){
-		if(!FbClcikedOnce){
+		if(!FbClickedOnce){
 			if(!isLoggedinOnFacebook || !haspublishpermissions){
 				Facebook.login();
 				isLoggedinOnFacebook = true;
 				haspublishpermissions = true;
 			}
 			Facebook.post("I have scored " + MotorControl.totalscore + " points!", completionHandler);
-			FbClcikedOnce = true;
+			FbClickedOnce = true;
 		}
 	}
 	
@@ -157,7 +157,7 @@ public class gameConfigs : MonoBehaviour {
 	
 	public static void  moreGames(){
 		
-		if(!mgClcikedOnce){
+		if(!mgClickedOnce){
 			WebViewTest.mee.myStart();
 		}
 		
@@ -165,16 +165,16 @@ public class gameConfigs : MonoBehaviour {
 	
 	
 	public static void  rateUs(){
-		if(!rateClcikedOnce){
-			UnityEngine.Application.OpenURL ("market://details?id="+"com.calvivia.bikeracing2014pro");
-			rateClcikedOnce = true;
+		if(!rateClickedOnce){
+			UnityEngine.Application.OpenURL ("market://details?id="+APP_ID);
+			rateClickedOnce = true;
 		}
 	}
 	
 	public static void  buyPro(){
-		if(!buyProClcikedOnce){
-			UnityEngine.Application.OpenURL ("market://details?id="+"com.calvivia.bikeracing2014pro");
-			buyProClcikedOnce = true;
+		if(!buyProClickedOnce){
+			UnityEngine.Application.OpenURL ("market://details?id="+APP_ID);
+			buyProClickedOnce = true;
 		}
 	}
 	
@@ -186,7 +186,7 @@ public class gameConfigs : MonoBehaviour {
 	}
 	
 	
-	void showAbMobAd(){
+	void showAdMobAd(){
 		
 		// An ad shows only after AdmobTimer seconds since the last AdMob ad, and only if NoAds is
 		// not "true".
@@ -254,46 +254,46 @@ public class gameConfigs : MonoBehaviour {
 	
 	
 	private int k;
-	private string actionn = string.Empty;
+	private string action = string.Empty;
 
 	
 	/// <summary>
 	/// Does nothing unless LoadXML.ForMobile is set. Menu and in-game pages hide the native layout,
 	/// while complete and fail pages show it. Any other name is logged as an action event only.
 	/// </summary>
-	public void runActions(string actionn,int levelNo){
+	public void runActions(string page,int levelNo){
 		if(!LoadXML.ForMobile){
 			print("runActions..You Don't Have Mobile..?");return;
 		}
-		print("Unittyy Running ADActions" + actionn);
-		if(actionn == LoadXML.MENU_page){
+		print("Unittyy Running ADActions" + page);
+		if(page == LoadXML.MENU_page){
 			loadActions(LoadXML.MENUfs);
 			FlurryAndroid.logEvent("Menu");
 			if (Analytics.Instance) { Analytics.gua.sendEventHit("pages","Menu",null,-1); }
 			AndroidJavaClass jc = new AndroidJavaClass("com.example.passmsg.MainActivity");
 			jc.CallStatic("hideLayout");
-		}else if(actionn == LoadXML.INGAME_page){
+		}else if(page == LoadXML.INGAME_page){
 			
 			loadActions(LoadXML.INGAMEfs);
 			FlurryAndroid.logEvent("InGame " + levelNo);
 			if (Analytics.Instance) { Analytics.gua.sendEventHit("pages","InGame " + levelNo,null,-1); }
 			AndroidJavaClass jc = new AndroidJavaClass("com.example.passmsg.MainActivity");
 			jc.CallStatic("hideLayout");
-		}else if(actionn == LoadXML.LEVELCOMPLETE_page){
+		}else if(page == LoadXML.LEVELCOMPLETE_page){
 			loadActions(LoadXML.LEVELCOMPLETEfs);
 			FlurryAndroid.logEvent("LevelComplete " + levelNo);
 			if (Analytics.Instance) { Analytics.gua.sendEventHit("pages","LevelComplete " + levelNo,null,-1); }
 			AndroidJavaClass jc = new AndroidJavaClass("com.example.passmsg.MainActivity");
 			jc.CallStatic("showLayout");
-		}else if(actionn == LoadXML.LEVELFAIL_page){
+		}else if(page == LoadXML.LEVELFAIL_page){
 			loadActions(LoadXML.LEVELFAILfs);
 			FlurryAndroid.logEvent("LevelFail " + levelNo);
 			if (Analytics.Instance) { Analytics.gua.sendEventHit("pages","LevelFail " + levelNo,null,-1); }
 			AndroidJavaClass jc = new AndroidJavaClass("com.example.passmsg.MainActivity");
 			jc.CallStatic("showLayout");
 		}else{
-			FlurryAndroid.logEvent("Action_"+actionn + "_" + levelNo);
-			if (Analytics.Instance) { Analytics.gua.sendEventHit("Action ",actionn,null,-1); }
+			FlurryAndroid.logEvent("Action_"+page + "_" + levelNo);
+			if (Analytics.Instance) { Analytics.gua.sendEventHit("Action ",page,null,-1); }
 		}
 	}
 	
@@ -306,18 +306,18 @@ public class gameConfigs : MonoBehaviour {
 	void loadActions(List<string> allActions){
 		
 		for(k = 0 ; k < allActions.Count ; k++){
-			actionn = allActions[k];
-			Debug.Log("unity Run Action****************"+ actionn);
-			if(actionn == LoadXML.ACTION_Admob){
-				showAbMobAd();
-			}else if(actionn == LoadXML.ACTION_Chart){
+			action = allActions[k];
+			Debug.Log("unity Run Action****************"+ action);
+			if(action == LoadXML.ACTION_Admob){
+				showAdMobAd();
+			}else if(action == LoadXML.ACTION_Chart){
 				// Chartboost runs only after the menu has been shown more than twice.
 				if(NewMenu.showedtimes > 2 && PlayerPrefs.GetString(gameEnum.NoAds) != "true") {
 					ChartboostAndroid.showInterstitial("splash-screen");
 				}
-			}else if(actionn == LoadXML.ACTION_Rate){
-				RateMe.askToRate(APP_ID,"Congratulationsss..", "Please rate BIKE RACING 2014 Pro and Play Next Level!", "Rate", (string)null, "Cancle");
-			}else if(actionn == LoadXML.ACTION_Promo){
+			}else if(action == LoadXML.ACTION_Rate){
+				RateMe.askToRate(APP_ID,"Congratulationsss..", "Please rate BIKE RACING 2014 Pro and Play Next Level!", "Rate", null, "Cancle");
+			}else if(action == LoadXML.ACTION_Promo){
 				print("can load Promo Img");
 				UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("PromoSet"));
 			}
