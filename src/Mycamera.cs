@@ -55,11 +55,12 @@ public class Mycamera : MonoBehaviour {
 	/// </summary>
 	void Check1(){
 		target1 = GameObject.Find("ragdoll(Clone)/Root");		
-		// With damping at 0 the camera turns at once with the ragdoll; Test puts it back to 2.
+		// With damping at 0 the camera turns at once with the ragdoll; FollowRagdoll puts it back
+		// to 2.
 		_Gamecamera.GameCameraSettings.RotationDamping = 0;
-		StartCoroutine("Test");
+		StartCoroutine("FollowRagdoll");
 	}
-	IEnumerator Test(){
+	IEnumerator FollowRagdoll(){
 		
 		yield return new WaitForSeconds(0.1f);
 		_Gamecamera.target = target1.transform;		
@@ -120,10 +121,8 @@ public class Mycamera : MonoBehaviour {
 		// Undoes everything PauseGame did: volume, the finish and player audio, time scale and
 		// menu position.
 		AudioListener.volume = 1;
-		GameObject test=GameObject.Find("FINISH");
-		test.gameObject.audio.enabled=true;
-		GameObject test1=GameObject.FindWithTag("Player");
-		test1.gameObject.audio.enabled=true;
+		GameObject.Find("FINISH").audio.enabled=true;
+		GameObject.FindWithTag("Player").audio.enabled=true;
 		
 		Time.timeScale=1;
 		iTween.MoveTo(pauseholder,iTween.Hash("x",2,"time",0.2f,"easeType",iTween.EaseType.easeOutSine));
@@ -134,10 +133,8 @@ public class Mycamera : MonoBehaviour {
 		if(Time.timeScale==0)
 			yield break;
 		AudioListener.volume = 0;
-		GameObject test=GameObject.Find("FINISH");
-		test.gameObject.audio.enabled=false;
-		GameObject test1=GameObject.FindWithTag("Player");
-		test1.gameObject.audio.enabled=false;
+		GameObject.Find("FINISH").audio.enabled=false;
+		GameObject.FindWithTag("Player").audio.enabled=false;
 		iTween.MoveTo(pauseholder,iTween.Hash("x",0,"time",0.2f,"easeType",iTween.EaseType.easeOutSine));
 		// The time scale is set to 0 only after the 0.2 second slide, since iTween runs on scaled
 		// time and would stall if time stopped first.
