@@ -34,7 +34,7 @@ public class Inlevelrank : MonoBehaviour {
 		StartCoroutine("FindPlayer");
 	}
 	#region Level Fail
-	IEnumerator Anim1()
+	IEnumerator LevelFailAnim()
 	{
 		// The loss buttons slide in 3.5 seconds after the panel, which itself moves in with no
 		// delay.
@@ -54,7 +54,7 @@ public class Inlevelrank : MonoBehaviour {
 	#endregion
 	#region LevelComplete
 
-	IEnumerator Anim()
+	IEnumerator LevelCompleteAnim()
 	{
 		// Waits 5.5 seconds, after the panel's own 5 second delayed slide, so the buttons arrive
 		// about half a second after the panel settles.
@@ -150,7 +150,7 @@ public class Inlevelrank : MonoBehaviour {
 		home=GUIUtils.FindAndFit("home");
 		money=GUIUtils.FindAndFit("money");
 		time=GUIUtils.FindAndFit("time");
-		StartCoroutine("Anim");
+		StartCoroutine("LevelCompleteAnim");
 		// Rate stuffs
 		if(mynewmeu.LevelNum==4)
 		{
@@ -207,7 +207,7 @@ public class Inlevelrank : MonoBehaviour {
 		store=GUIUtils.FindAndFit("store");
 		money=GUIUtils.FindAndFit("money");
 		time=GUIUtils.FindAndFit("time");
-		StartCoroutine("Anim1");
+		StartCoroutine("LevelFailAnim");
 		Invoke("addDelayLFail",2);
 		
 	}
